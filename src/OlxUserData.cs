@@ -19,7 +19,7 @@ namespace Obsalin
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	private bool _hasPhone;
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-	private int _id;
+	private long _id;
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	private OlxUserImages[] _images;
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -80,10 +80,9 @@ namespace Obsalin
 	  }
 	}
 	/// <summary>
-	/// This is an int while image ids are long, so a seller id above Int32.MaxValue would make
-	/// deserialization fail.
+	/// A long, like the image ids, so a seller id above Int32.MaxValue is read.
 	/// </summary>
-	public int id
+	public long id
 	{
 	  get
 	  {

@@ -11,7 +11,7 @@ namespace Obsalin
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	private int _height;
 	/// <summary>
-	/// Kept as long, wider than the int seller id, so large image ids fit.
+	/// Kept as long, like the seller id, so large image ids fit.
 	/// </summary>
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	private long _id;
