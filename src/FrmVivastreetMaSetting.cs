@@ -116,11 +116,12 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
                 App.Debug($"Error at step {step}. Detail: {ex.Message}", "岽岚岒岛");
+                DialogResult = DialogResult.None;
             }
         }
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
@@ -155,7 +156,7 @@ namespace Obsalin
             LblOptions.Text = tran.Options;
             IsSaveOnlyHasPhone.Text = tran.IsSaveOnlyHasPhone;
             LblInterval.Text = tran.Interval;
-            LblIntervalList.Text = tran.GetDetail;
+            LblIntervalList.Text = tran.GetList;
             LblIntervalNextPage.Text = tran.NextPage;
             LblIntervalDetail.Text = tran.GetDetail;
             LblSecond1.Text = tran.Seconds;

@@ -2,6 +2,7 @@
  * Stand-in for the SunnyUI control set, which no registry here serves: only the types that the
  * library uses, each built on the matching Windows Forms class.
  */
+using System;
 using System.Windows.Forms;
 
 namespace Sunny.UI
@@ -9,8 +10,19 @@ namespace Sunny.UI
     /// <summary>A dialog with an OK and a Cancel button in a bar at its bottom.</summary>
     public class UIEditForm : Form
     {
-        protected Button btnOK = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK };
+        protected Button btnOK = new Button { Name = "btnOK", Text = "OK" };
         protected Button btnCancel = new Button { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
+        private DialogResult result;
+
+        /// <summary>
+        /// OK's result, given once all of OK's Click handlers have run, so that one of them can keep
+        /// the dialog open by setting None, as Windows allows (Mono closes a dialog at once).
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get => base.DialogResult;
+            set => result = value;
+        }
 
         public UIEditForm()
         {
@@ -20,6 +32,13 @@ namespace Sunny.UI
             Controls.Add(bar);
             AcceptButton = btnOK;
             CancelButton = btnCancel;
+            btnOK.Click += (sender, e) => result = DialogResult.OK;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            btnOK.Click += (sender, args) => base.DialogResult = result;
+            base.OnLoad(e);
         }
     }
 
