@@ -198,7 +198,7 @@ namespace Obsalin
             this.Controls.Add(this.Tab1);
             this.Tab1.BringToFront();
             this.Name = "FrmVivastreetMaSetting";
-            this.Load += new System.EventHandler(this.FrmInstagramSetting_Load);
+            this.Load += new System.EventHandler(this.FrmVivastreetMaSetting_Load);
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             this.Tab1.ResumeLayout(false);
             this.TabOptions.ResumeLayout(false);
