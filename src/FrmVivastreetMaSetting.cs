@@ -79,8 +79,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -186,8 +185,7 @@ namespace Obsalin
                         List<string> phones = new List<string>();
                         for (int i = 0; i < allphones.Length; i += 1)
                         {
-                            string strphone = allphones[i];
-                            phones.Add(formatcompare + strphone + "搷搷");
+                            phones.Add(formatcompare + allphones[i] + "搷搷");
                         }
                         result = string.Join("姣姯", phones);
                     }
@@ -196,7 +194,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug("" + ex.Message, "뙋뙼뙼뙡뙼");
+                App.Debug(ex.Message, "뙋뙼뙼뙡뙼");
             }
             FilterPhoneInitialInfo.Text = result + "\uEE5A\uEE54" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
         }
